@@ -23,6 +23,7 @@ namespace System.Runtime.CompilerServices
         Inherited = false)]
     internal sealed partial class NullableAttribute : System.Attribute
     {
+        public readonly byte[] NullableFlags;
         /// <summary>
         /// Single-byte form applies one nullability state to the whole type; it is wrapped in a
         /// one-element array so readers only ever handle NullableFlags as an array.
@@ -45,6 +46,7 @@ namespace System.Runtime.CompilerServices
         Inherited = false)]
     internal sealed partial class NullableContextAttribute : System.Attribute
     {
+        public readonly byte Flag;
         /// <summary>
         /// Sets the default nullability for members inside, so members matching it need no
         /// NullableAttribute of their own.
@@ -58,6 +60,7 @@ namespace System.Runtime.CompilerServices
     [System.AttributeUsage(System.AttributeTargets.Module, AllowMultiple = false, Inherited = false)]
     internal sealed partial class RefSafetyRulesAttribute : System.Attribute
     {
+        public readonly int Version;
         /// <summary>
         /// Allowed only on a module; the number records which ref-safety rules the module was
         /// compiled under.
