@@ -28,12 +28,12 @@ namespace System.Runtime.CompilerServices
         /// Single-byte form applies one nullability state to the whole type; it is wrapped in a
         /// one-element array so readers only ever handle NullableFlags as an array.
         /// </summary>
-        public NullableAttribute(byte f) { NullableFlags = new[] { f }; }
+        public NullableAttribute(byte flag) { NullableFlags = new[] { flag }; }
         /// <summary>
         /// Array form holds one flag per type position, nested generics included; the array is
         /// stored as given, not copied.
         /// </summary>
-        public NullableAttribute(byte[] f) { NullableFlags = f; }
+        public NullableAttribute(byte[] flags) { NullableFlags = flags; }
     }
 
     [System.AttributeUsage(
@@ -51,7 +51,7 @@ namespace System.Runtime.CompilerServices
         /// Sets the default nullability for members inside, so members matching it need no
         /// NullableAttribute of their own.
         /// </summary>
-        public NullableContextAttribute(byte f) { Flag = f; }
+        public NullableContextAttribute(byte flag) { Flag = flag; }
     }
 }
 
@@ -65,6 +65,6 @@ namespace System.Runtime.CompilerServices
         /// Allowed only on a module; the number records which ref-safety rules the module was
         /// compiled under.
         /// </summary>
-        public RefSafetyRulesAttribute(int f) { this.Version = f; }
+        public RefSafetyRulesAttribute(int version) { this.Version = version; }
     }
 }
